@@ -9,9 +9,8 @@ public static class Program {
 
 	public static bool playIntro;
 	public static string scene;
-	public static GUITexture pressSpace, win;
+	public static GUITexture pressSpace;
 	public static GUITexture[] splash;
-	public static GameObject arm;
 	public static playerMove player;
 	static List<MonoBehaviour> scripts;
 
@@ -44,9 +43,7 @@ public static class Program {
 			scripts.Add (new SplashFadeList { fadeList = splash, Timer = new [] { first, second }, NextScene = "game" });
 			break;
 		case "game":
-			win = new GUITexture ();
-			arm = new GameObject ();
-			player = new playerMove { win = win, opponent = new GameObject (), punchArm = arm };
+			player = new playerMove { win = new GUITexture (), opponent = new GameObject (), punchArm = new GameObject () };
 			player.transform.position = new Vector3 (0, 0, -9.2f);
 			scripts.Add (player);
 			scripts.Add (new EscToQuit ());
@@ -79,6 +76,6 @@ public static class Program {
 		if (scene == "intro")
 			return string.Format ("intro: alpha {0:0.00} {1:0.00}", splash [0].color.a, splash [1].color.a);
 		Vector3 at = player.transform.position;
-		return string.Format ("game: player at {0:0.00} {1:0.00} {2:0.00}, arm {3}{4}", at.x, at.y, at.z, arm.renderer.enabled ? "out" : "in", win.enabled ? ", WIN" : "");
+		return string.Format ("game: player at {0:0.00} {1:0.00} {2:0.00}, arm {3}{4}", at.x, at.y, at.z, player.punchArm.renderer.enabled ? "out" : "in", player.win.enabled ? ", WIN" : "");
 	}
 }

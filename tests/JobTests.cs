@@ -67,13 +67,13 @@ public class JobTests {
 		Load ("game");
 		Program.Frame (0.25f, KeyCode.Space);
 		Program.Frame (0.125f);
-		Assert.True (Program.arm.renderer.enabled);
+		Assert.True (Program.player.punchArm.renderer.enabled);
 		Program.Frame (0.125f, KeyCode.Space);
-		Assert.False (Program.arm.renderer.enabled);
-		Assert.False (Program.win.enabled);
+		Assert.False (Program.player.punchArm.renderer.enabled);
+		Assert.False (Program.player.win.enabled);
 		Program.Frame (28.75f, KeyCode.LeftArrow);
 		Program.Frame (0.1f, KeyCode.Space);
-		Assert.True (Program.win.enabled);
+		Assert.True (Program.player.win.enabled);
 		Program.Frame (1, KeyCode.RightArrow);
 		Assert.Equal (-5.75, Program.player.transform.position.x, 2);
 	}
