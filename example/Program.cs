@@ -37,8 +37,8 @@ public static class Program {
 			break;
 		case "intro":
 			FadeTime first = new FadeTime (), second = new FadeTime ();
-			first.BulletEvent (1, 2, 1);
-			second.BulletEvent (0, 1, 0.5f);
+			first.Set (1, 2, 1);
+			second.Set (0, 1, 0.5f);
 			splash = new [] { new GUITexture (), new GUITexture () };
 			scripts.Add (new SplashFadeList { fadeList = splash, Timer = new [] { first, second }, NextScene = "game" });
 			break;

@@ -6,10 +6,10 @@ public  class FadeTime {
 	public float fadeIn;
 	public float stay;
 	public float fadeOut;
-	public void BulletEvent(float a, float b, float c){
-		fadeIn = a;
-		stay = b;
-		fadeOut = c;
+	public void Set(float fadeIn, float stay, float fadeOut){
+		this.fadeIn = fadeIn;
+		this.stay = stay;
+		this.fadeOut = fadeOut;
 	}
 }
 
