@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class ScriptTests {
 
 	static void Load (string scene) {
 		Input.held = new KeyCode [0];
